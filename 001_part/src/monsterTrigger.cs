@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class monsterTrigger : MonoBehaviour
+{
+	public GameObject[] aMonsters;
+
+	public virtual void OnTriggerEnter(Collider col)
+	{
+		// Only an object named exactly "miniRex" wakes the monsters.
+		if (col.gameObject.name == "miniRex")
+		{
+			MonoBehaviour.print("player hit monster trigger");
+			for (int i = 0; i < UnityScript.Lang.Extensions.get_length(aMonsters); i++)
+			{
+				// Each monster must have a receiver for activateMonster.
+				aMonsters[i].SendMessage("activateMonster");
+			}
+		}
+	}
+}
