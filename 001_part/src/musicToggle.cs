@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class musicToggle : MonoBehaviour
+public partial class musicToggle : MonoBehaviour
 {
 	public bool mute;
 

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class quitButton : MonoBehaviour
+public partial class quitButton : MonoBehaviour
 {
 	public virtual void Start()
 	{
