@@ -218,11 +218,16 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		internal static string[] keys = { };
+		internal static string[] keys = { }, lastKeys = { };
 
 		public static bool GetKey(string name)
 		{
 			return keys.Contains(name);
+		}
+
+		public static bool GetKeyDown(string name)
+		{
+			return GetKey(name) && !lastKeys.Contains(name);
 		}
 	}
 
@@ -278,6 +283,7 @@ namespace UnityEngine
 			for (int step = (int)Math.Round(seconds / Time.deltaTime); step > 0 && !quit && Time.timeScale != 0; step--)
 			{
 				Time.time += Time.deltaTime;
+				Input.lastKeys = Input.keys;
 				Input.keys = keys;
 				Behaviours().Where(b => b.enabled).ToList().ForEach(b => b.Call("FixedUpdate"));
 				// An Invoke falls due on the step nearest its time.

@@ -17,6 +17,23 @@ public class Tests
 		return gameObject.components.OfType<AudioSource>().First(s => s.clip == clip);
 	}
 
+	static void Near(Vector3 expected, Vector3 actual)
+	{
+		Assert.Equal(expected.ToString(), actual.ToString());
+	}
+
+	static cameraMovement Follow(GameObject player)
+	{
+		GameObject camera = new GameObject("Main Camera") { tag = "MainCamera" };
+		camera.AddComponent<Camera>();
+		camera.transform.position = new Vector3(0f, 5f, -10f);
+		camera.transform.eulerAngles = new Vector3(30f, 0f, 0f);
+		cameraMovement follow = camera.AddComponent<cameraMovement>();
+		follow.player = player;
+		follow.speed = 50f;
+		return follow;
+	}
+
 	[Fact]
 	public void PickupScoresForThePlayerAndComesBackAfter15Seconds()
 	{
@@ -36,5 +53,50 @@ public class Tests
 		Assert.False(pickup.collider.enabled || pickup.renderer.enabled);
 		Engine.Run(0.1f);
 		Assert.True(pickup.collider.enabled && pickup.renderer.enabled);
+	}
+
+	[Fact]
+	public void MonsterTriggerWakesEachRobotForMiniRexOnly()
+	{
+		AudioClip beeps = new AudioClip { name = "beeps" };
+		GameObject[] robots = { new GameObject("robot1"), new GameObject("robot2") };
+		foreach (GameObject robot in robots)
+		{
+			robot.AddComponent<robotSounds>().sfxBeeps = beeps;
+		}
+		monsterTrigger trigger = new GameObject("trigger").AddComponent<monsterTrigger>();
+		trigger.aMonsters = robots;
+		Engine.Run(0.02f);
+		trigger.OnTriggerEnter(new GameObject("rock").AddComponent<Collider>());
+		Assert.DoesNotContain(robots, r => Source(r, beeps).isPlaying);
+		trigger.OnTriggerEnter(new GameObject("miniRex").AddComponent<Collider>());
+		Assert.All(robots, r => Assert.True(Source(r, beeps).isPlaying));
+	}
+
+	[Fact]
+	public void CameraFollowsZoomsRotatesOncePerPressMovesFreeAndResets()
+	{
+		GameObject miniRex = new GameObject("miniRex");
+		cameraMovement camera = Follow(miniRex);
+		Transform view = camera.transform;
+		Engine.Run(0.02f);
+		miniRex.transform.position = new Vector3(1f, 0f, 2f);
+		Engine.Run(0.02f);
+		Near(new Vector3(1f, 5f, -8f), view.position);
+		Engine.Run(0.02f, "z");
+		Near(new Vector3(1f, 5.5f, -9f), view.position);
+		miniRex.transform.eulerAngles = new Vector3(0f, 90f, 0f);
+		Engine.Run(0.08f, "r");
+		Assert.True(camera.hasRotated);
+		Near(new Vector3(30f, 90f, 0f), view.eulerAngles);
+		Engine.Run(0.04f, "f");
+		Engine.Run(0.02f, "w");
+		Near(new Vector3(1f, 5.5f, -8f), view.position);
+		Engine.Run(0.02f, "z");
+		Near(new Vector3(1.87f, 5f, -8f), view.position);
+		Engine.Run(0.02f, "f");
+		Engine.Run(0.02f, "b");
+		Near(new Vector3(1f, 5f, -8f), view.position);
+		Near(new Vector3(30f, 0f, 0f), view.eulerAngles);
 	}
 }

@@ -42,10 +42,8 @@ public class cameraMovement : MonoBehaviour
 			hasRotated = false;
 			angle = Oangle;
 		}
-		if (Input.GetKey("r"))
+		if (Input.GetKeyDown("r"))
 		{
-			// GetKey is true every physics step while held, so "r" and "f" flip on each step, not
-			// once per press.
 			hasRotated = !hasRotated;
 		}
 		if (!isFollowing)
@@ -76,7 +74,7 @@ public class cameraMovement : MonoBehaviour
 				transform.Translate(new Vector3(1f, 0f, 0f) * speed * Time.deltaTime);
 			}
 		}
-		if (Input.GetKey("f"))
+		if (Input.GetKeyDown("f"))
 		{
 			isFollowing = !isFollowing;
 		}

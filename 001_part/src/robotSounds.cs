@@ -50,6 +50,11 @@ public class robotSounds : MonoBehaviour
 		audioBeeps.Play();
 	}
 
+	public virtual void activateMonster()
+	{
+		play_beeps();
+	}
+
 	public virtual void play_death()
 	{
 		audioDeath.Play();
