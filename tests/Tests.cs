@@ -99,4 +99,99 @@ public class Tests
 		Near(new Vector3(1f, 5f, -8f), view.position);
 		Near(new Vector3(30f, 0f, 0f), view.eulerAngles);
 	}
+
+	[Fact]
+	public void MusicPlaysTheFirstClipOnLoadAndTheSecondOnCall()
+	{
+		music tracks = new GameObject("Menu").AddComponent<music>();
+		tracks.sfxMusic1 = new AudioClip();
+		tracks.sfxMusic2 = new AudioClip();
+		Engine.Run(0f);
+		Assert.True(Source(tracks.gameObject, tracks.sfxMusic1).isPlaying);
+		Assert.False(Source(tracks.gameObject, tracks.sfxMusic2).isPlaying);
+		tracks.play_music2();
+		Assert.True(Source(tracks.gameObject, tracks.sfxMusic2).isPlaying);
+	}
+
+	[Fact]
+	public void MenuButtonsMutePauseResumeChangeSceneAndQuit()
+	{
+		GameObject menu = new GameObject("Menu");
+		AudioSource audio = menu.AddComponent<AudioSource>();
+		musicToggle toggle = menu.AddComponent<musicToggle>();
+		robotSounds robot = new GameObject("robot").AddComponent<robotSounds>();
+		robot.sfxBeep = new AudioClip();
+		GameObject miniRex = new GameObject("miniRex");
+		Transform view = Follow(miniRex).transform;
+		Engine.Run(0f);
+		toggle.MusicMute();
+		Assert.True(audio.mute);
+		toggle.MusicMute();
+		Assert.False(audio.mute);
+		toggle.Pause();
+		miniRex.transform.position = new Vector3(0f, 0f, 5f);
+		Engine.Run(25f);
+		Assert.False(Source(robot.gameObject, robot.sfxBeep).isPlaying);
+		Near(new Vector3(0f, 5f, -10f), view.position);
+		toggle.Resume();
+		Engine.Run(20f);
+		Assert.True(Source(robot.gameObject, robot.sfxBeep).isPlaying);
+		Near(new Vector3(0f, 5f, -5f), view.position);
+		menu.AddComponent<ChangeScene>().ChangeToScene("Level2");
+		Assert.Equal("Level2", Application.loadedLevelName);
+		menu.AddComponent<quitButton>().Quit();
+		float time = Time.time;
+		Engine.Run(1f);
+		Assert.Equal(time, Time.time);
+	}
+
+	[Fact]
+	public void PlayerAnimationsEachPlayTheirOwnClip()
+	{
+		GameObject miniRex = new GameObject("miniRex");
+		Animation animation = miniRex.AddComponent<Animation>();
+		player_playAnim anims = miniRex.AddComponent<player_playAnim>();
+		anims.play_idle();
+		Assert.Equal("CRT1_Anims_idle", animation.clip);
+		anims.play_walk();
+		Assert.Equal("CRT1_Anims_walk", animation.clip);
+		anims.play_pickUp();
+		Assert.Equal("CRT1_Anims_pickUp", animation.clip);
+		anims.play_death();
+		Assert.Equal("CRT1_Anims_death", animation.clip);
+	}
+
+	[Fact]
+	public void RobotBeepsEvery8To20SecondsAndPlaysDeath()
+	{
+		robotSounds robot = new GameObject("robot").AddComponent<robotSounds>();
+		robot.sfxBeep = new AudioClip();
+		robot.sfxDeath = new AudioClip();
+		Engine.Run(0f);
+		AudioSource beep = Source(robot.gameObject, robot.sfxBeep);
+		for (int i = 0; i < 3; i++)
+		{
+			float start = Time.time;
+			beep.isPlaying = false;
+			while (!beep.isPlaying && Time.time < start + 30f)
+			{
+				Engine.Run(0.02f);
+			}
+			Assert.InRange(Time.time - start, 7.99f, 20.01f);
+		}
+		robot.play_death();
+		Assert.True(Source(robot.gameObject, robot.sfxDeath).isPlaying);
+	}
+
+	[Fact]
+	public void NavAgentIsSentToTheDestinationOnStart()
+	{
+		Transform waypoint = new GameObject("Waypoint").transform;
+		waypoint.position = new Vector3(10f, 0f, 5f);
+		GameObject robot = new GameObject("robot");
+		NavMeshAgent agent = robot.AddComponent<NavMeshAgent>();
+		robot.AddComponent<TestNav_Agent>().goCurrentDestination = waypoint;
+		Engine.Run(0f);
+		Near(waypoint.position, agent.destination);
+	}
 }
