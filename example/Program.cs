@@ -8,10 +8,9 @@ Collider rexCollider = miniRex.AddComponent<Collider>();
 miniRex.AddComponent<Animation>();
 player_playAnim anims = miniRex.AddComponent<player_playAnim>();
 
-GameObject mainCamera = new GameObject("Main Camera") { tag = "MainCamera" };
+GameObject mainCamera = new GameObject("Main Camera");
 mainCamera.transform.position = new Vector3(0f, 5f, -10f);
 mainCamera.transform.eulerAngles = new Vector3(30f, 0f, 0f);
-mainCamera.AddComponent<Camera>();
 cameraMovement follow = mainCamera.AddComponent<cameraMovement>();
 follow.player = miniRex;
 follow.speed = 50f;

@@ -34,7 +34,6 @@ public class cameraMovement : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		Transform main = Camera.main.transform;
 		if (Input.GetKey("b"))
 		{
 			transform.position = player.transform.position + pos;

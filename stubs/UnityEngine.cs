@@ -162,11 +162,6 @@ namespace UnityEngine
 		public bool enabled = true;
 	}
 
-	public class Camera : Behaviour
-	{
-		public static Camera main { get { return GameObject.scene.FirstOrDefault(o => o.tag == "MainCamera")?.GetComponent<Camera>(); } }
-	}
-
 	public class AudioClip : Object
 	{
 	}

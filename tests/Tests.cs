@@ -24,8 +24,7 @@ public class Tests
 
 	static cameraMovement Follow(GameObject player)
 	{
-		GameObject camera = new GameObject("Main Camera") { tag = "MainCamera" };
-		camera.AddComponent<Camera>();
+		GameObject camera = new GameObject("Main Camera");
 		camera.transform.position = new Vector3(0f, 5f, -10f);
 		camera.transform.eulerAngles = new Vector3(30f, 0f, 0f);
 		cameraMovement follow = camera.AddComponent<cameraMovement>();
