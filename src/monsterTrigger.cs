@@ -11,8 +11,8 @@ public class monsterTrigger : MonoBehaviour
 		// Only an object named exactly "miniRex" wakes the monsters.
 		if (col.gameObject.name == "miniRex")
 		{
-			MonoBehaviour.print("player hit monster trigger");
-			for (int i = 0; i < UnityScript.Lang.Extensions.get_length(aMonsters); i++)
+			print("player hit monster trigger");
+			for (int i = 0; i < aMonsters.Length; i++)
 			{
 				// Each monster must have a receiver for activateMonster.
 				aMonsters[i].SendMessage("activateMonster");

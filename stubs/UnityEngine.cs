@@ -304,14 +304,3 @@ namespace UnityEngine.UI
 		public string text;
 	}
 }
-
-namespace UnityScript.Lang
-{
-	public static class Extensions
-	{
-		public static int get_length(Array array)
-		{
-			return array.Length;
-		}
-	}
-}
