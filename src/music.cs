@@ -15,7 +15,7 @@ public class music : MonoBehaviour
 	public virtual AudioSource AddAudio(AudioClip clip)
 	{
 		// Each call adds a new AudioSource, so there is one source per clip.
-		AudioSource audioSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
+		AudioSource audioSource = gameObject.AddComponent<AudioSource>();
 		audioSource.clip = clip;
 		audioSource.loop = false;
 		audioSource.playOnAwake = false;

@@ -18,7 +18,7 @@ public class robotSounds : MonoBehaviour
 
 	public virtual AudioSource AddAudio(AudioClip clip)
 	{
-		AudioSource audioSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
+		AudioSource audioSource = gameObject.AddComponent<AudioSource>();
 		audioSource.clip = clip;
 		audioSource.loop = false;
 		audioSource.playOnAwake = false;

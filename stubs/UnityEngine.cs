@@ -28,17 +28,12 @@ namespace UnityEngine
 			transform = AddComponent<Transform>();
 		}
 
-		public Component AddComponent(Type componentType)
+		public T AddComponent<T>() where T : Component, new()
 		{
-			Component component = (Component)Activator.CreateInstance(componentType);
+			T component = new T();
 			component.gameObject = this;
 			components.Add(component);
 			return component;
-		}
-
-		public T AddComponent<T>() where T : Component
-		{
-			return (T)AddComponent(typeof(T));
 		}
 
 		public T GetComponent<T>() where T : Component
